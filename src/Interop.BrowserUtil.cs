@@ -93,5 +93,15 @@ namespace BrowserUtil
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         public virtual extern void Stop();
+
+        public virtual extern event _IHttpInterceptorEvents_OnResponseEventHandler OnResponse;
+
+        public virtual extern event _IHttpInterceptorEvents_OnRequestEventHandler OnRequest;
+
+        public virtual extern event _IHttpInterceptorEvents_OnTraceMessageEventHandler OnTraceMessage;
+
+        public virtual extern event _IHttpInterceptorEvents_OnEmulationModeSetEventHandler OnEmulationModeSet;
+
+        public virtual extern event _IHttpInterceptorEvents_OnEmulationModeMissingEventHandler OnEmulationModeMissing;
     }
 }
