@@ -24,6 +24,13 @@ namespace BrowserUtil.Example
                 emulationMode = "11001";
             };
 
+            NativeComObjectStandIn browser = new NativeComObjectStandIn(typeof(INativeBrowserEvents));
+            INativeBrowserEvents_Event browserEvents = browser.GetEventInterface<INativeBrowserEvents_Event>();
+            browserEvents.BeforeNavigate2 += (object dispatch, ref object url, ref object flags, ref object targetFrameName, ref object postData, ref object headers, ref bool cancel) => cancel = ((string)url).StartsWith("http:");
+            browserEvents.TitleChange += text => Console.WriteLine("  title: " + text);
+            browserEvents.DocumentComplete += (object dispatch, ref object url) => Console.WriteLine("  document complete: " + url);
+            browserEvents.OnDocumentClick += (eventObj, element) => true;
+
             foreach (string url in args)
             {
                 Console.WriteLine(url);
@@ -38,12 +45,20 @@ namespace BrowserUtil.Example
                 interceptor.Fire("OnEmulationModeMissing", missing);
                 Console.WriteLine("  emulation mode answered: " + missing[1]);
                 interceptor.Fire("OnEmulationModeSet", "example.exe", missing[1]);
+                object[] navigate = { null, url, 0, "", null, "", false };
+                browser.Fire("BeforeNavigate2", navigate);
+                Console.WriteLine("  navigation cancel: " + navigate[6]);
+                browser.Fire("TitleChange", "Page at " + url);
+                browser.Fire("DocumentComplete", null, url);
+                Console.WriteLine("  document click answered: " + browser.Fire("OnDocumentClick", null, null));
             }
 
             events.OnTraceMessage -= onTrace;
             Console.WriteLine("interceptor sinks after removing the trace handler: " + interceptor.SinkCount);
             ((IDisposable)events).Dispose();
             Console.WriteLine("interceptor sinks after dispose: " + interceptor.SinkCount);
+            ((IDisposable)browserEvents).Dispose();
+            Console.WriteLine("browser sinks after dispose: " + browser.SinkCount);
         }
     }
 }

@@ -394,6 +394,92 @@ namespace BrowserUtil
 
     public delegate bool INativeBrowserEvents_OnDocumentBeforeDeactivateEventHandler(IHTMLEventObj eventObj, IHTMLElement element);
 
+    /// <summary>
+    /// The .NET events of INativeBrowserEvents. The runtime serves them through
+    /// INativeBrowserEvents_EventProvider, which advises one sink per handler.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComEventInterface(typeof(INativeBrowserEvents), typeof(INativeBrowserEvents_EventProvider))]
+    public interface INativeBrowserEvents_Event
+    {
+        event INativeBrowserEvents_StatusTextChangeEventHandler StatusTextChange;
+        event INativeBrowserEvents_ProgressChangeEventHandler ProgressChange;
+        event INativeBrowserEvents_CommandStateChangeEventHandler CommandStateChange;
+        event INativeBrowserEvents_DownloadBeginEventHandler DownloadBegin;
+        event INativeBrowserEvents_DownloadCompleteEventHandler DownloadComplete;
+        event INativeBrowserEvents_TitleChangeEventHandler TitleChange;
+        event INativeBrowserEvents_PropertyChangeEventHandler PropertyChange;
+        event INativeBrowserEvents_BeforeNavigate2EventHandler BeforeNavigate2;
+        event INativeBrowserEvents_NewWindow2EventHandler NewWindow2;
+        event INativeBrowserEvents_NavigateComplete2EventHandler NavigateComplete2;
+        event INativeBrowserEvents_DocumentCompleteEventHandler DocumentComplete;
+        event INativeBrowserEvents_OnQuitEventHandler OnQuit;
+        event INativeBrowserEvents_OnVisibleEventHandler OnVisible;
+        event INativeBrowserEvents_OnToolBarEventHandler OnToolBar;
+        event INativeBrowserEvents_OnMenuBarEventHandler OnMenuBar;
+        event INativeBrowserEvents_OnStatusBarEventHandler OnStatusBar;
+        event INativeBrowserEvents_OnFullScreenEventHandler OnFullScreen;
+        event INativeBrowserEvents_OnTheaterModeEventHandler OnTheaterMode;
+        event INativeBrowserEvents_WindowSetResizableEventHandler WindowSetResizable;
+        event INativeBrowserEvents_WindowSetLeftEventHandler WindowSetLeft;
+        event INativeBrowserEvents_WindowSetTopEventHandler WindowSetTop;
+        event INativeBrowserEvents_WindowSetWidthEventHandler WindowSetWidth;
+        event INativeBrowserEvents_WindowSetHeightEventHandler WindowSetHeight;
+        event INativeBrowserEvents_WindowClosingEventHandler WindowClosing;
+        event INativeBrowserEvents_ClientToHostWindowEventHandler ClientToHostWindow;
+        event INativeBrowserEvents_SetSecureLockIconEventHandler SetSecureLockIcon;
+        event INativeBrowserEvents_FileDownloadEventHandler FileDownload;
+        event INativeBrowserEvents_NavigateErrorEventHandler NavigateError;
+        event INativeBrowserEvents_PrintTemplateInstantiationEventHandler PrintTemplateInstantiation;
+        event INativeBrowserEvents_PrintTemplateTeardownEventHandler PrintTemplateTeardown;
+        event INativeBrowserEvents_UpdatePageStatusEventHandler UpdatePageStatus;
+        event INativeBrowserEvents_PrivacyImpactedStateChangeEventHandler PrivacyImpactedStateChange;
+        event INativeBrowserEvents_NewWindow3EventHandler NewWindow3;
+        event INativeBrowserEvents_OnScriptErrorEventHandler OnScriptError;
+        event INativeBrowserEvents_OnUserRefreshEventHandler OnUserRefresh;
+        event INativeBrowserEvents_OnUserNewWindowEventHandler OnUserNewWindow;
+        event INativeBrowserEvents_OnUserZoomChangedEventHandler OnUserZoomChanged;
+        event INativeBrowserEvents_OnUserRefreshCompletelyEventHandler OnUserRefreshCompletely;
+        event INativeBrowserEvents_OnDocumentHelpEventHandler OnDocumentHelp;
+        event INativeBrowserEvents_OnDocumentClickEventHandler OnDocumentClick;
+        event INativeBrowserEvents_OnDocumentDblclickEventHandler OnDocumentDblclick;
+        event INativeBrowserEvents_OnDocumentKeydownEventHandler OnDocumentKeydown;
+        event INativeBrowserEvents_OnDocumentKeyupEventHandler OnDocumentKeyup;
+        event INativeBrowserEvents_OnDocumentKeypressEventHandler OnDocumentKeypress;
+        event INativeBrowserEvents_OnDocumentMousedownEventHandler OnDocumentMousedown;
+        event INativeBrowserEvents_OnDocumentMousemoveEventHandler OnDocumentMousemove;
+        event INativeBrowserEvents_OnDocumentMouseupEventHandler OnDocumentMouseup;
+        event INativeBrowserEvents_OnDocumentMouseoutEventHandler OnDocumentMouseout;
+        event INativeBrowserEvents_OnDocumentMouseoverEventHandler OnDocumentMouseover;
+        event INativeBrowserEvents_OnDocumentReadystateChangeEventHandler OnDocumentReadystateChange;
+        event INativeBrowserEvents_OnDocumentBeforeUpdateEventHandler OnDocumentBeforeUpdate;
+        event INativeBrowserEvents_OnDocumentAfterUpdateEventHandler OnDocumentAfterUpdate;
+        event INativeBrowserEvents_OnDocumentRowExitEventHandler OnDocumentRowExit;
+        event INativeBrowserEvents_OnDocumentRowEnterEventHandler OnDocumentRowEnter;
+        event INativeBrowserEvents_OnDocumentDragStartEventHandler OnDocumentDragStart;
+        event INativeBrowserEvents_OnDocumentSelectStartEventHandler OnDocumentSelectStart;
+        event INativeBrowserEvents_OnDocumentErrorUpdateEventHandler OnDocumentErrorUpdate;
+        event INativeBrowserEvents_OnDocumentContextMenuEventHandler OnDocumentContextMenu;
+        event INativeBrowserEvents_OnDocumentStopEventHandler OnDocumentStop;
+        event INativeBrowserEvents_OnDocumentRowsDeleteEventHandler OnDocumentRowsDelete;
+        event INativeBrowserEvents_OnDocumentRowsInsertedEventHandler OnDocumentRowsInserted;
+        event INativeBrowserEvents_OnDocumentCellChangeEventHandler OnDocumentCellChange;
+        event INativeBrowserEvents_OnDocumentPropertyChangeEventHandler OnDocumentPropertyChange;
+        event INativeBrowserEvents_OnDocumentDatasetChangedEventHandler OnDocumentDatasetChanged;
+        event INativeBrowserEvents_OnDocumentDataAvailableEventHandler OnDocumentDataAvailable;
+        event INativeBrowserEvents_OnDocumentDatasetCompleteEventHandler OnDocumentDatasetComplete;
+        event INativeBrowserEvents_OnDocumentBeforeEditFocusEventHandler OnDocumentBeforeEditFocus;
+        event INativeBrowserEvents_OnDocumentSelectionChangeEventHandler OnDocumentSelectionChange;
+        event INativeBrowserEvents_OnDocumentControlSelectEventHandler OnDocumentControlSelect;
+        event INativeBrowserEvents_OnDocumentMousewheelEventHandler OnDocumentMousewheel;
+        event INativeBrowserEvents_OnDocumentFocusInEventHandler OnDocumentFocusIn;
+        event INativeBrowserEvents_OnDocumentFocusOutEventHandler OnDocumentFocusOut;
+        event INativeBrowserEvents_OnDocumentActivateEventHandler OnDocumentActivate;
+        event INativeBrowserEvents_OnDocumentDeactivateEventHandler OnDocumentDeactivate;
+        event INativeBrowserEvents_OnDocumentBeforeActivateEventHandler OnDocumentBeforeActivate;
+        event INativeBrowserEvents_OnDocumentBeforeDeactivateEventHandler OnDocumentBeforeDeactivate;
+    }
+
     [ComImport()]
     [Guid("3050F32D-98B5-11CF-BB82-00AA00BDCE0B")]
     public interface IHTMLEventObj
