@@ -22,7 +22,7 @@ namespace BrowserUtil
         {
             IConnectionPoint pCP = null;
             // Interface ID of the event interface whose connection point is requested.
-            Guid g = new Guid(new byte[] { 251, 21, 225, 105, 87, 169, 80, 68, 137, 112, 42, 57, 187, 171, 21, 194 });
+            Guid g = typeof(_IHttpInterceptorEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
             m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
