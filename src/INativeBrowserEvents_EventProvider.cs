@@ -65,8 +65,8 @@ namespace BrowserUtil
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int iEventCookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < iEventCookie; i++)
+                    int iSinkCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < iSinkCount; i++)
                     {
                         INativeBrowserEvents_SinkHelper oSink = ((INativeBrowserEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         Delegate oHandler = getHandler(oSink);
@@ -74,7 +74,7 @@ namespace BrowserUtil
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
-                            if (iEventCookie == 1)
+                            if (iSinkCount == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;

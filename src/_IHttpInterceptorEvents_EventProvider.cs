@@ -68,8 +68,8 @@ namespace BrowserUtil
                 {
                     // This is the count before removal. It bounds the loop and detects the last
                     // sink.
-                    int iEventCookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < iEventCookie; i++)
+                    int iSinkCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         // Delegate.Equals matches on target and method, so a separately created
@@ -82,7 +82,7 @@ namespace BrowserUtil
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                             // One sink before removal means the list is now empty. Release the
                             // connection point and reset state so the next add calls Init again.
-                            if (iEventCookie == 1)
+                            if (iSinkCount == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -127,15 +127,15 @@ namespace BrowserUtil
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int iEventCookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < iEventCookie; i++)
+                    int iSinkCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if ((oSink.m_OnRequestDelegate != null) && (oSink.m_OnRequestDelegate.Equals(handler) == true))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
-                            if (iEventCookie == 1)
+                            if (iSinkCount == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -178,15 +178,15 @@ namespace BrowserUtil
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int iEventCookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < iEventCookie; i++)
+                    int iSinkCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if ((oSink.m_OnTraceMessageDelegate != null) && (oSink.m_OnTraceMessageDelegate.Equals(handler) == true))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
-                            if (iEventCookie == 1)
+                            if (iSinkCount == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -229,15 +229,15 @@ namespace BrowserUtil
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int iEventCookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < iEventCookie; i++)
+                    int iSinkCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if ((oSink.m_OnEmulationModeSetDelegate != null) && (oSink.m_OnEmulationModeSetDelegate.Equals(handler) == true))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
-                            if (iEventCookie == 1)
+                            if (iSinkCount == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -280,15 +280,15 @@ namespace BrowserUtil
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int iEventCookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < iEventCookie; i++)
+                    int iSinkCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if ((oSink.m_OnEmulationModeMissingDelegate != null) && (oSink.m_OnEmulationModeMissingDelegate.Equals(handler) == true))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
-                            if (iEventCookie == 1)
+                            if (iSinkCount == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
