@@ -27,10 +27,8 @@ namespace BrowserUtil
 
         private void Init()
         {
-            IConnectionPoint pCP = null;
             Guid g = typeof(INativeBrowserEvents).GUID;
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -47,9 +45,7 @@ namespace BrowserUtil
                 }
 
                 INativeBrowserEvents_SinkHelper oSink = new INativeBrowserEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(oSink, out dwCookie);
-                oSink.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 setHandler(oSink);
                 m_aEventSinkHelpers.Add(oSink);
             }

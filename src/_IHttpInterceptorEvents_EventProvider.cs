@@ -20,11 +20,9 @@ namespace BrowserUtil
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pCP = null;
             // Interface ID of the event interface whose connection point is requested.
             Guid g = typeof(_IHttpInterceptorEvents).GUID;
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>
@@ -45,10 +43,8 @@ namespace BrowserUtil
                 }
 
                 _IHttpInterceptorEvents_SinkHelper oSink = new _IHttpInterceptorEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(oSink, out dwCookie);
                 // The cookie is kept on the sink so removal can unadvise exactly this sink.
-                oSink.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 // A sink carries only one delegate and its other delegate fields stay null, which
                 // is how removal tells the events apart.
                 oSink.m_OnResponseDelegate = handler;
@@ -110,9 +106,7 @@ namespace BrowserUtil
                 }
 
                 _IHttpInterceptorEvents_SinkHelper oSink = new _IHttpInterceptorEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(oSink, out dwCookie);
-                oSink.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnRequestDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -161,9 +155,7 @@ namespace BrowserUtil
                 }
 
                 _IHttpInterceptorEvents_SinkHelper oSink = new _IHttpInterceptorEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(oSink, out dwCookie);
-                oSink.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnTraceMessageDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -212,9 +204,7 @@ namespace BrowserUtil
                 }
 
                 _IHttpInterceptorEvents_SinkHelper oSink = new _IHttpInterceptorEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(oSink, out dwCookie);
-                oSink.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnEmulationModeSetDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -263,9 +253,7 @@ namespace BrowserUtil
                 }
 
                 _IHttpInterceptorEvents_SinkHelper oSink = new _IHttpInterceptorEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(oSink, out dwCookie);
-                oSink.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnEmulationModeMissingDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
