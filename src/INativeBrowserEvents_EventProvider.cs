@@ -66,7 +66,7 @@ namespace BrowserUtil
                     {
                         INativeBrowserEvents_SinkHelper oSink = ((INativeBrowserEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         Delegate oHandler = getHandler(oSink);
-                        if ((oHandler != null) && (oHandler.Equals(handler) == true))
+                        if ((oHandler != null) && oHandler.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);

@@ -70,7 +70,7 @@ namespace BrowserUtil
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         // Delegate.Equals matches on target and method, so a separately created
                         // but equivalent delegate also matches.
-                        if ((oSink.m_OnResponseDelegate != null) && (oSink.m_OnResponseDelegate.Equals(handler) == true))
+                        if ((oSink.m_OnResponseDelegate != null) && oSink.m_OnResponseDelegate.Equals(handler))
                         {
                             // The sink leaves the list before Unadvise, so if Unadvise throws it
                             // is no longer tracked.
@@ -125,7 +125,7 @@ namespace BrowserUtil
                     for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                        if ((oSink.m_OnRequestDelegate != null) && (oSink.m_OnRequestDelegate.Equals(handler) == true))
+                        if ((oSink.m_OnRequestDelegate != null) && oSink.m_OnRequestDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
@@ -174,7 +174,7 @@ namespace BrowserUtil
                     for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                        if ((oSink.m_OnTraceMessageDelegate != null) && (oSink.m_OnTraceMessageDelegate.Equals(handler) == true))
+                        if ((oSink.m_OnTraceMessageDelegate != null) && oSink.m_OnTraceMessageDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
@@ -223,7 +223,7 @@ namespace BrowserUtil
                     for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                        if ((oSink.m_OnEmulationModeSetDelegate != null) && (oSink.m_OnEmulationModeSetDelegate.Equals(handler) == true))
+                        if ((oSink.m_OnEmulationModeSetDelegate != null) && oSink.m_OnEmulationModeSetDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
@@ -272,7 +272,7 @@ namespace BrowserUtil
                     for (int i = 0; i < iSinkCount; i++)
                     {
                         _IHttpInterceptorEvents_SinkHelper oSink = ((_IHttpInterceptorEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                        if ((oSink.m_OnEmulationModeMissingDelegate != null) && (oSink.m_OnEmulationModeMissingDelegate.Equals(handler) == true))
+                        if ((oSink.m_OnEmulationModeMissingDelegate != null) && oSink.m_OnEmulationModeMissingDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
