@@ -50,7 +50,6 @@ namespace BrowserUtil
                 oSink.m_OnResponseDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
-            return;
         }
         /// <summary>
         /// Removes the first sink whose response delegate equals the handler. A handler that was
@@ -91,7 +90,6 @@ namespace BrowserUtil
                     }
                 }
             }
-            return;
         }
         /// <summary>
         /// Same pattern as add_OnResponse, for request events.
@@ -110,7 +108,6 @@ namespace BrowserUtil
                 oSink.m_OnRequestDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
-            return;
         }
         /// <summary>
         /// Same pattern as remove_OnResponse, for request events.
@@ -140,7 +137,6 @@ namespace BrowserUtil
                     }
                 }
             }
-            return;
         }
         /// <summary>
         /// Same pattern as add_OnResponse, for trace messages.
@@ -159,7 +155,6 @@ namespace BrowserUtil
                 oSink.m_OnTraceMessageDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
-            return;
         }
         /// <summary>
         /// Same pattern as remove_OnResponse, for trace messages.
@@ -189,7 +184,6 @@ namespace BrowserUtil
                     }
                 }
             }
-            return;
         }
         /// <summary>
         /// Same pattern as add_OnResponse, for emulation-mode-set events.
@@ -208,7 +202,6 @@ namespace BrowserUtil
                 oSink.m_OnEmulationModeSetDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
-            return;
         }
         /// <summary>
         /// Same pattern as remove_OnResponse, for emulation-mode-set events.
@@ -238,7 +231,6 @@ namespace BrowserUtil
                     }
                 }
             }
-            return;
         }
         /// <summary>
         /// Same pattern as add_OnResponse, for emulation-mode-missing events.
@@ -257,7 +249,6 @@ namespace BrowserUtil
                 oSink.m_OnEmulationModeMissingDelegate = handler;
                 m_aEventSinkHelpers.Add(oSink);
             }
-            return;
         }
         /// <summary>
         /// Same pattern as remove_OnResponse, for emulation-mode-missing events.
@@ -287,7 +278,6 @@ namespace BrowserUtil
                     }
                 }
             }
-            return;
         }
         /// <summary>
         /// The cast throws InvalidCastException if the object does not implement
@@ -297,7 +287,6 @@ namespace BrowserUtil
         public _IHttpInterceptorEvents_EventProvider(Object ConnectionPointContainer)
         {
             m_ConnectionPointContainer = ((IConnectionPointContainer)(ConnectionPointContainer));
-            return;
         }
         public void Dispose()
         {
@@ -306,7 +295,6 @@ namespace BrowserUtil
             GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             // Keeps the garbage collector from running that cleanup a second time.
             GC.SuppressFinalize(this);
-            return;
         }
     }
 }
